@@ -1,0 +1,7 @@
+namespace ERL.Common
+{
+    public static class SQLElement
+    {
+        public const string SPACE = " ";
+    }
+}

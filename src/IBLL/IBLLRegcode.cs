@@ -1,0 +1,7 @@
+namespace LANTANIA.IBLL.Common
+{
+    public interface IBLLRegcode
+    {
+        bool VerifyRegcode(string regcode);
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace LANTANIA.WinShell.Controls
+{
+    public class WinMenuStrip : MenuStrip
+    {
+    }
+}
