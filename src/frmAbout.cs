@@ -298,7 +298,7 @@ namespace LANTANIA.MultiFC.Main {
             // Fixed coordinates: y 209 lies between the e-mail row at 179 and the licensee row at
             // 228, and x 392 fits the 395-wide client area. These only hold because the form's
             // minimum and maximum sizes are both 401 by 340.
-            e.Graphics.DrawLine(new Pen(SystemColors.ButtonShadow, 1.0f), 2, 209, 392, 209);
+            e.Graphics.DrawLine(SystemPens.ButtonShadow, 2, 209, 392, 209);
         }
 
 	}
